@@ -25,21 +25,17 @@ public class BackPlaneToCamera : MonoBehaviour
         {
             if (x)
             {
-                 var temp0 = Target.position.x;
                  // A copy of the position is edited and written back, since changing a field of
                  // the returned Vector3 alone would not move the object.
-                 var temp1 = transform.position;
-                 var temp2 = (float)(temp1.x = temp0);
-                 Vector3 temp3;
-                 transform.position = (Vector3)(temp3 = temp1);
+                 var position = transform.position;
+                 position.x = Target.position.x;
+                 transform.position = position;
             }
             if (y)
             {
-                 var temp4 = Target.position.y;
-                 var temp5 = transform.position;
-                 var temp6 = (float)(temp5.y = temp4);
-                 Vector3 temp7;
-                 transform.position = (Vector3)(temp7 = temp5);
+                 var position = transform.position;
+                 position.y = Target.position.y;
+                 transform.position = position;
             }
         }
     }
