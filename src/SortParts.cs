@@ -75,7 +75,7 @@ public class SortParts : MonoBehaviour
             var sr = (SpriteRenderer)enumerator.Current;
             // The offset is added to the existing order, so the relative order of sprites within
             // one unit is kept.
-            sr.sortingOrder = (int)sr.sortingOrder+index;
+            sr.sortingOrder = sr.sortingOrder+index;
             UnityRuntimeServices.Update(enumerator, (object)sr);
         }
     }
